@@ -43,7 +43,7 @@ namespace Visual_NXC.Controls
                 string word = text.Substring(start, end - start);
                 foreach (HighlightDescriptor descriptor in HighlightDescriptors)
                 {
-                    if (descriptor.Token.Length == 0 || !(descriptor.DescriptorRecognition == DescriptorRecognition.WholeWord
+                    if (!(descriptor.DescriptorRecognition == DescriptorRecognition.WholeWord
                         ? word.Equals(descriptor.Token, comparison) : word.StartsWith(descriptor.Token, comparison)))
                     {
                         continue;
