@@ -4,11 +4,11 @@ using SpiderApplicationsToolkit;
 
 namespace Visual_NXC.Classes
 {
+    /// <summary>
+    /// Kinds of code element returned by ICodeElement.Type.
+    /// </summary>
     internal enum CodeType
     {
-        /// <summary>
-        /// Kinds of code element returned by ICodeElement.Type.
-        /// </summary>
         Thread,
         Method,
         Enum,
